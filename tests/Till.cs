@@ -67,7 +67,7 @@ namespace QuareTo.Tests
             Raise(Timer(timer), "OnTick", EventArgs.Empty);
         }
 
-        // What the printer received while act ran.
+        // What the printer received while act ran: waits up to 3 s for the first byte, then until the line is still.
         public static string Sent(Action act)
         {
             string output = Path.Combine(PrinterDir, "printer.out");
@@ -77,7 +77,7 @@ namespace QuareTo.Tests
             {
                 System.Threading.Thread.Sleep(50);
                 long now = new FileInfo(output).Length;
-                still = now == length ? still + 1 : 0;
+                still = now == length && now > start ? still + 1 : 0;
                 length = now;
             }
             using (var stream = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
