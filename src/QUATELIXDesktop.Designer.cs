@@ -1457,7 +1457,7 @@ namespace QuareTo
                                         {
                                             Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*0H" + PLU0 + "P"; // Per gli scontrini parlanti EPSON stampa la descrizione sulla riga success
                                         }
-                                        else if (decimal.Compare(Conversion.Int(importo * 100m / l), importo * 100m / l) == 0)
+                                        else if (decimal.Compare(Conversion.Int(importo / l), importo / l) == 0)
                                         {
                                             // RCH vuole il prezzo unitario, se poi c'è la frazione il movimento è annullabile.
                                             Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(l2) + "R";

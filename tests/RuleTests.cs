@@ -62,6 +62,14 @@ namespace QuareTo.Tests
         }
 
         [Fact]
+        public void Sale_is_sent_as_quantity_times_unit_price_only_when_the_quantity_divides_the_total()
+        {
+            using (var till = new Till())
+                Assert.Equal("\"Colazione\"1*1250H1R\"Colazione\"4*250H1R",
+                    Print(till, "S;4;1250;Colazione;1;;\r\nS;4;1000;Colazione;1;;\r\n"));
+        }
+
+        [Fact]
         public void EPSON_prints_zero_amounts_on_the_PLU_and_its_own_line_and_credit_codes()
         {
             using (var till = new Till("EPSON"))
