@@ -949,6 +949,7 @@ namespace QuareTo
             indice = 1;
             for (i = 1; i <= Pos; i++)
             {
+                pezzo = "";
                 pos = Strings.InStr(indice, Testo, ";");
                 if (pos > 0)
                 {

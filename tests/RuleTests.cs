@@ -78,11 +78,14 @@ namespace QuareTo.Tests
         }
 
         [Fact]
-        public void Split_payment_sends_each_amount_with_its_type()
+        public void Split_payment_sends_each_amount_with_its_type_and_fields_missing_from_a_line_stay_empty()
         {
             using (var till = new Till())
+            {
                 Assert.Equal("\"Cena\"1*8000H1R=5000H1T3000H3T",
                     Print(till, "S;1;8000;Cena;1;;\r\nP;5000;CON;3000;CCR;;;;;\r\n"));
+                Assert.Equal("\"Cena\"1*8000H1R=1T", Print(till, "S;1;8000;Cena;1;\r\nP;8000;CON;\r\n"));
+            }
         }
 
         [Fact]
