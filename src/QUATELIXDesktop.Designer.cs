@@ -1633,7 +1633,9 @@ namespace QuareTo
                 }
                 else
                 {
+                    Timer1.Enabled = false;
                     Interaction.MsgBox("File di setup 'QUATELIXSetup" + Strings.Mid(Stmp, 7, 1) + ".txt' mancante!", MsgBoxStyle.Critical, "Errore configurazione");
+                    Timer1.Enabled = true;
                 }
             }
             else

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace QuareTo.Tests
@@ -106,6 +108,31 @@ namespace QuareTo.Tests
                 File.WriteAllText("SCONTR3_0001.txt", "T;Grazie;\r\n");
                 Assert.Equal("", Till.Sent(() => till.Tick("Timer1")));
                 Assert.True(File.Exists("SCONTR3_0001.txt"));
+            }
+        }
+
+        [Fact]
+        public void Timer1_stays_stopped_while_the_missing_setup_box_is_open_and_runs_again_after()
+        {
+            using (var till = new Till())
+            {
+                File.Delete("QUATELIXSetup1.txt");
+                File.WriteAllText("SCONTR1_0001.txt", "T;Grazie;\r\n");
+                bool runningUnderTheBox = true;
+                var closer = new Timer { Interval = 500, Enabled = true };
+                closer.Tick += (sender, e) =>
+                {
+                    closer.Stop();
+                    runningUnderTheBox = till.Timer("Timer1").Enabled;
+                    foreach (var box in Application.OpenForms.OfType<Form>().ToArray())
+                        if (box != till.Form)
+                            box.Close();
+                };
+                till.Timer("Timer1").Enabled = true;
+                till.Tick("Timer1");
+                Assert.False(runningUnderTheBox);
+                Assert.True(till.Timer("Timer1").Enabled);
+                till.Timer("Timer1").Enabled = false;
             }
         }
 
