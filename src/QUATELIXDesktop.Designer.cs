@@ -980,33 +980,39 @@ namespace QuareTo
                 FileSystem.FileClose(nf);
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
-                }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
-                {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
-                }
+                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Serial1.Handshake = Handshake.None;
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n" });
-                Serial1.Write("\u000B\"TESTO DI PROVA PER COMUNICAZIONE\"1%");
-                TextBox1.Text = TextBox1.Text + "Invio testo di prova\r\n";
-                FileSystem.Print(nflog, "Invio testo di prova\r\n");
-                Serial1.Close();
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Serial1.Handshake = Handshake.None;
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n" });
+                    Serial1.Write("\u000B\"TESTO DI PROVA PER COMUNICAZIONE\"1%");
+                    TextBox1.Text = TextBox1.Text + "Invio testo di prova\r\n";
+                    FileSystem.Print(nflog, "Invio testo di prova\r\n");
+                }
+                finally
+                {
+                    Serial1.Close();
+                }
             }
             else
             {
@@ -1028,32 +1034,38 @@ namespace QuareTo
                 TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
-                }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
-                {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
-                }
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Serial1.Handshake = Handshake.None;
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                Serial1.Write("1f");
-                TextBox1.Text = TextBox1.Text + "Richiesta lettura giornale\r\n";
-                FileSystem.Print(nflog, "Richiesta lettura giornale");
-                Serial1.Close();
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Serial1.Handshake = Handshake.None;
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    Serial1.Write("1f");
+                    TextBox1.Text = TextBox1.Text + "Richiesta lettura giornale\r\n";
+                    FileSystem.Print(nflog, "Richiesta lettura giornale");
+                }
+                finally
+                {
+                    Serial1.Close();
+                }
             }
             else
             {
@@ -1087,36 +1099,42 @@ namespace QuareTo
                 FileSystem.FileClose(nf);
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
-                }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
-                {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
-                }
+                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Serial1.Handshake = Handshake.None;
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                if (Operators.CompareString(TipoStp, "RCH", false) == 0)
-                    Serial1.Write(Azzerament);
-                else
-                    Serial1.Write("1F");
-                TextBox1.Text = TextBox1.Text + "Richiesta azzeramento (" + Azzerament + ")\r\n";
-                FileSystem.Print(nflog, "Richiesta azzeramento (" + Azzerament + ")");
-                Serial1.Close();
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Serial1.Handshake = Handshake.None;
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    if (Operators.CompareString(TipoStp, "RCH", false) == 0)
+                        Serial1.Write(Azzerament);
+                    else
+                        Serial1.Write("1F");
+                    TextBox1.Text = TextBox1.Text + "Richiesta azzeramento (" + Azzerament + ")\r\n";
+                    FileSystem.Print(nflog, "Richiesta azzeramento (" + Azzerament + ")");
+                }
+                finally
+                {
+                    Serial1.Close();
+                }
             }
             else
             {
@@ -1178,457 +1196,463 @@ namespace QuareTo
                     FileSystem.FileClose(nf);
                     SerialPort Serial1 = null;
                     Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                    FileSystem.PrintLine(nflog, "APERTURA PORTA : " + Porta);
-                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                    string strtmp = Strings.Left(SetParity, 1);
-                    if (Operators.CompareString(strtmp, "N", false) == 0)
+                    try
                     {
-                        Serial1.Parity = Parity.None;
-                    }
-                    else if (Operators.CompareString(strtmp, "O", false) == 0)
-                    {
-                        Serial1.Parity = Parity.Odd;
-                    }
-                    else if (Operators.CompareString(strtmp, "E", false) == 0)
-                    {
-                        Serial1.Parity = Parity.Even;
-                    }
-
-                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                    switch (HShake ?? "")
-                    {
-                        case "X":
-                            {
-                                Serial1.Handshake = Handshake.XOnXOff;
-                                break;
-                            }
-
-                        case "N":
-                            {
-                                Serial1.Handshake = Handshake.None;
-                                break;
-                            }
-
-                        case "R":
-                            {
-                                Serial1.Handshake = Handshake.RequestToSend;
-                                break;
-                            }
-
-                        case "RX":
-                            {
-                                Serial1.Handshake = Handshake.RequestToSendXOnXOff;
-                                break;
-                            }
-                    }
-
-                    Serial1.DtrEnable = true;
-                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake + "\r\n";
-                    FileSystem.PrintLine(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake });
-                    Stmp = FileSystem.Dir("SCONTR" + Strings.Mid(Stmp, 7, 1) + "*.txt");
-                    while (Operators.CompareString(Stmp, "", false) > 0)
-                    {
-                        n = 0;
-                        while (n <= 1000)
+                        TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                        FileSystem.PrintLine(nflog, "APERTURA PORTA : " + Porta);
+                        Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                        string strtmp = Strings.Left(SetParity, 1);
+                        if (Operators.CompareString(strtmp, "N", false) == 0)
                         {
-                            vt[n] = "";
-                            buff[n] = "";
-                            n = n + 1;
+                            Serial1.Parity = Parity.None;
+                        }
+                        else if (Operators.CompareString(strtmp, "O", false) == 0)
+                        {
+                            Serial1.Parity = Parity.Odd;
+                        }
+                        else if (Operators.CompareString(strtmp, "E", false) == 0)
+                        {
+                            Serial1.Parity = Parity.Even;
                         }
 
-                        FileSystem.FileOpen(nf = FileSystem.FreeFile(), Stmp, OpenMode.Input);
-                        n = 0;
-                        while (!FileSystem.EOF(nf))
+                        Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                        Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                        switch (HShake ?? "")
                         {
-                            vt[n] = FileSystem.LineInput(nf);
-                            n = n + 1;
-                        }
-
-                        FileSystem.FileClose(nf);
-                        switch (TipoStp ?? "")
-                        {
-                            case "RCH":
+                            case "X":
                                 {
-                                    l1 = 0;
-                                    n = 0;
-                                    while (Operators.CompareString(vt[n], "", false) > 0)
-                                    {
-                                        if (Operators.CompareString(vt[n][0].ToString(), "S", false) == 0)
-                                        {
-                                            buff[l1] = vt[n];
-                                            l1 = l1 + 1;
-                                        }
-
-                                        n = n + 1;
-                                    }
-
-                                    n = 0;
-                                    while (Operators.CompareString(vt[n], "", false) > 0)
-                                    {
-                                        if (Operators.CompareString(vt[n][0].ToString(), "T", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "I", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "N", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "C", false) == 0)
-                                        {
-                                            if (Operators.CompareString(vt[n][0].ToString(), "C", false) == 0)
-                                                vt[n] = "T;P.IVA/C.F. " + Strings.Right(vt[n], Strings.Len(vt[n]) - 2);
-                                            buff[l1] = vt[n];
-                                            l1 = l1 + 1;
-                                        }
-
-                                        n = n + 1;
-                                    }
-
-                                    if (Operators.CompareString(FileSystem.Dir("NoteScontrino.txt"), "", false) > 0)
-                                    {
-                                        FileSystem.FileOpen(l = FileSystem.FreeFile(), "NoteScontrino.txt", OpenMode.Input);
-                                        while (!FileSystem.EOF(l))
-                                        {
-                                            Note = FileSystem.LineInput(l);
-                                            buff[l1] = "T;" + Note + ";";
-                                            TextBox1.Text = TextBox1.Text + buff[l1] + "\r\n";
-                                            FileSystem.Print(nflog, new[] { buff[l1] });
-                                            l1 = l1 + 1;
-                                        }
-
-                                        FileSystem.FileClose(l);
-                                    }
-
-                                    n = 0;
-                                    while (Operators.CompareString(vt[n], "", false) > 0)
-                                    {
-                                        if (Operators.CompareString(vt[n][0].ToString(), "L", false) == 0)
-                                        {
-                                            buff[l1] = vt[n];
-                                            l1 = l1 + 1;
-                                        }
-
-                                        n = n + 1;
-                                    }
-
-                                    n = 0;
-                                    while (Operators.CompareString(vt[n], "", false) > 0)
-                                    {
-                                        if (Operators.CompareString(vt[n][0].ToString(), "P", false) == 0)
-                                        {
-                                            buff[l1] = vt[n];
-                                            l1 = l1 + 1;
-                                        }
-
-                                        n = n + 1;
-                                    }
-
-                                    n = 0;
-                                    while (n <= 1000)
-                                    {
-                                        vt[n] = "";
-                                        n = n + 1;
-                                    }
-
-                                    n = 0;
-                                    while (Operators.CompareString(buff[n], "", false) > 0)
-                                    {
-                                        vt[n] = buff[n];
-                                        TextBox1.Text = TextBox1.Text + vt[n] + "\r\n";
-                                        FileSystem.Print(nflog, new[] { vt[n] });
-                                        n = n + 1;
-                                    }
-
+                                    Serial1.Handshake = Handshake.XOnXOff;
                                     break;
                                 }
 
-                            case "EPSON":
+                            case "N":
                                 {
-                                    stmp = "\u000B";
+                                    Serial1.Handshake = Handshake.None;
                                     break;
                                 }
 
-                            default:
+                            case "R":
                                 {
-                                    stmp = "\u000B";
+                                    Serial1.Handshake = Handshake.RequestToSend;
+                                    break;
+                                }
+
+                            case "RX":
+                                {
+                                    Serial1.Handshake = Handshake.RequestToSendXOnXOff;
                                     break;
                                 }
                         }
 
-                        // ISO 8859-1  P58
-                        // CP - 437  P39
-                        // DOS Latin US P40
-                        // UTF -8  P37
-                        n = 0;
-                        while (Operators.CompareString(vt[n], "", false) > 0)
+                        Serial1.DtrEnable = true;
+                        TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake + "\r\n";
+                        FileSystem.PrintLine(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake });
+                        Stmp = FileSystem.Dir("SCONTR" + Strings.Mid(Stmp, 7, 1) + "*.txt");
+                        while (Operators.CompareString(Stmp, "", false) > 0)
                         {
-                            Mess = vt[n];
-                            indice = Strings.Left(Mess, 1);
-                            switch (indice ?? "")
+                            n = 0;
+                            while (n <= 1000)
                             {
-                                case "T":
-                                case "I":
+                                vt[n] = "";
+                                buff[n] = "";
+                                n = n + 1;
+                            }
+
+                            FileSystem.FileOpen(nf = FileSystem.FreeFile(), Stmp, OpenMode.Input);
+                            n = 0;
+                            while (!FileSystem.EOF(nf))
+                            {
+                                vt[n] = FileSystem.LineInput(nf);
+                                n = n + 1;
+                            }
+
+                            FileSystem.FileClose(nf);
+                            switch (TipoStp ?? "")
+                            {
+                                case "RCH":
                                     {
-                                        Serial1.Write(stmp + "\"" + Strings.Left(TagliaTesto(Mess, 2), 35) + "\"@");
-                                        TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@\r\n";
-                                        FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@");
+                                        l1 = 0;
+                                        n = 0;
+                                        while (Operators.CompareString(vt[n], "", false) > 0)
+                                        {
+                                            if (Operators.CompareString(vt[n][0].ToString(), "S", false) == 0)
+                                            {
+                                                buff[l1] = vt[n];
+                                                l1 = l1 + 1;
+                                            }
+
+                                            n = n + 1;
+                                        }
+
+                                        n = 0;
+                                        while (Operators.CompareString(vt[n], "", false) > 0)
+                                        {
+                                            if (Operators.CompareString(vt[n][0].ToString(), "T", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "I", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "N", false) == 0 | Operators.CompareString(vt[n][0].ToString(), "C", false) == 0)
+                                            {
+                                                if (Operators.CompareString(vt[n][0].ToString(), "C", false) == 0)
+                                                    vt[n] = "T;P.IVA/C.F. " + Strings.Right(vt[n], Strings.Len(vt[n]) - 2);
+                                                buff[l1] = vt[n];
+                                                l1 = l1 + 1;
+                                            }
+
+                                            n = n + 1;
+                                        }
+
+                                        if (Operators.CompareString(FileSystem.Dir("NoteScontrino.txt"), "", false) > 0)
+                                        {
+                                            FileSystem.FileOpen(l = FileSystem.FreeFile(), "NoteScontrino.txt", OpenMode.Input);
+                                            while (!FileSystem.EOF(l))
+                                            {
+                                                Note = FileSystem.LineInput(l);
+                                                buff[l1] = "T;" + Note + ";";
+                                                TextBox1.Text = TextBox1.Text + buff[l1] + "\r\n";
+                                                FileSystem.Print(nflog, new[] { buff[l1] });
+                                                l1 = l1 + 1;
+                                            }
+
+                                            FileSystem.FileClose(l);
+                                        }
+
+                                        n = 0;
+                                        while (Operators.CompareString(vt[n], "", false) > 0)
+                                        {
+                                            if (Operators.CompareString(vt[n][0].ToString(), "L", false) == 0)
+                                            {
+                                                buff[l1] = vt[n];
+                                                l1 = l1 + 1;
+                                            }
+
+                                            n = n + 1;
+                                        }
+
+                                        n = 0;
+                                        while (Operators.CompareString(vt[n], "", false) > 0)
+                                        {
+                                            if (Operators.CompareString(vt[n][0].ToString(), "P", false) == 0)
+                                            {
+                                                buff[l1] = vt[n];
+                                                l1 = l1 + 1;
+                                            }
+
+                                            n = n + 1;
+                                        }
+
+                                        n = 0;
+                                        while (n <= 1000)
+                                        {
+                                            vt[n] = "";
+                                            n = n + 1;
+                                        }
+
+                                        n = 0;
+                                        while (Operators.CompareString(buff[n], "", false) > 0)
+                                        {
+                                            vt[n] = buff[n];
+                                            TextBox1.Text = TextBox1.Text + vt[n] + "\r\n";
+                                            FileSystem.Print(nflog, new[] { vt[n] });
+                                            n = n + 1;
+                                        }
+
                                         break;
                                     }
 
-                                case "I1":
+                                case "EPSON":
                                     {
-                                        Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@38F");
-                                        TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"\r\n";
-                                        FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"");
+                                        stmp = "\u000B";
                                         break;
                                     }
 
-                                case "C":
+                                default:
                                     {
-                                        Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
-                                        TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@39F\r\n";
-                                        FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@39F");
+                                        stmp = "\u000B";
                                         break;
                                     }
+                            }
 
-                                case "L": // Linea
-                                    {
-                                        if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
+                            // ISO 8859-1  P58
+                            // CP - 437  P39
+                            // DOS Latin US P40
+                            // UTF -8  P37
+                            n = 0;
+                            while (Operators.CompareString(vt[n], "", false) > 0)
+                            {
+                                Mess = vt[n];
+                                indice = Strings.Left(Mess, 1);
+                                switch (indice ?? "")
+                                {
+                                    case "T":
+                                    case "I":
+                                        {
+                                            Serial1.Write(stmp + "\"" + Strings.Left(TagliaTesto(Mess, 2), 35) + "\"@");
+                                            TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@\r\n";
+                                            FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@");
+                                            break;
+                                        }
+
+                                    case "I1":
+                                        {
+                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@38F");
+                                            TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"\r\n";
+                                            FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"");
+                                            break;
+                                        }
+
+                                    case "C":
                                         {
                                             Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
                                             TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@39F\r\n";
                                             FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@39F");
-                                        }
-                                        else
-                                        {
-                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@37F");
-                                            TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@37F\r\n";
-                                            FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@37F");
+                                            break;
                                         }
 
-                                        break;
-                                    }
-
-                                case "N": // Interlinea
-                                    {
-                                        Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@40F");
-                                        TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@40F\r\n";
-                                        FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@40F");
-                                        break;
-                                    }
-
-                                case "S":
-                                    {
-                                        l = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 2)));        // IVA
-                                        Campo = TagliaTesto(Mess, 3);
-                                        TipoCampo = 4;
-                                        importo = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
-                                        Causalerp = TagliaTesto(Mess, 4);
-                                        l2 = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 5)));     // Reparto
-                                        DescPLU = TagliaTesto(Mess, 6);                  // Description PLU
-                                        if (Operators.CompareString(Strings.Trim(DescPLU), "", false) == 0)
-                                            DescPLU = "";
-                                        else
-                                            DescPLU = Strings.Mid(DescPLU, 7, 2) + "/" + Strings.Mid(DescPLU, 5, 2) + " ";
-                                        if (decimal.Compare(importo, 0m) < 0)
+                                    case "L": // Linea
                                         {
-                                            // Quando l'importo è negativo, segnala uno storno
-                                            switch (TipoStorno ?? "")
+                                            if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
                                             {
-                                                case "S":
+                                                Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
+                                                TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@39F\r\n";
+                                                FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@39F");
+                                            }
+                                            else
+                                            {
+                                                Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@37F");
+                                                TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@37F\r\n";
+                                                FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@37F");
+                                            }
+
+                                            break;
+                                        }
+
+                                    case "N": // Interlinea
+                                        {
+                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@40F");
+                                            TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@40F\r\n";
+                                            FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@40F");
+                                            break;
+                                        }
+
+                                    case "S":
+                                        {
+                                            l = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 2)));        // IVA
+                                            Campo = TagliaTesto(Mess, 3);
+                                            TipoCampo = 4;
+                                            importo = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
+                                            Causalerp = TagliaTesto(Mess, 4);
+                                            l2 = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 5)));     // Reparto
+                                            DescPLU = TagliaTesto(Mess, 6);                  // Description PLU
+                                            if (Operators.CompareString(Strings.Trim(DescPLU), "", false) == 0)
+                                                DescPLU = "";
+                                            else
+                                                DescPLU = Strings.Mid(DescPLU, 7, 2) + "/" + Strings.Mid(DescPLU, 5, 2) + " ";
+                                            if (decimal.Compare(importo, 0m) < 0)
+                                            {
+                                                // Quando l'importo è negativo, segnala uno storno
+                                                switch (TipoStorno ?? "")
+                                                {
+                                                    case "S":
+                                                        {
+                                                            Comando = "=" + Conversions.ToString(decimal.Negate(importo)) + "H4M";  // Stornato
+                                                            break;
+                                                        }
+
+                                                    case "R":
+                                                        {
+                                                            Comando = Conversions.ToString(l2) + "R" + Conversions.ToString(decimal.Negate(importo)) + "H3M";  // Rimborso Spese
+                                                            break;
+                                                        }
+
+                                                    case "E":
+                                                        {
+                                                            Comando = "9M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R"; // Errore
+                                                            break;
+                                                        }
+
+                                                    default:
+                                                        {
+                                                            Comando = "0M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R";
+                                                            break;
+                                                        }
+                                                }
+                                            }
+                                            else if (decimal.Compare(importo, 0m) == 0 & Operators.CompareString(TipoStp, "EPSON", false) == 0)
+                                            {
+                                                Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*0H" + PLU0 + "P"; // Per gli scontrini parlanti EPSON stampa la descrizione sulla riga success
+                                            }
+                                            else if (decimal.Compare(Conversion.Int(importo / l), importo / l) == 0)
+                                            {
+                                                // RCH vuole il prezzo unitario, se poi c'è la frazione il movimento è annullabile.
+                                                Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(l2) + "R";
+                                            }
+                                            else
+                                            {
+                                                // Se non c'è il rimanente la ristampa è un annullo. Rischio di richiesta di storno.
+                                                Comando = "\"" + DescPLU + Causalerp + "\"1*" + Conversions.ToString(importo) + "H" + Conversions.ToString(l2) + "R";
+                                            }
+
+                                            Serial1.Write(stmp + Comando);
+                                            TextBox1.Text = TextBox1.Text + Comando + "\r\n";
+                                            FileSystem.PrintLine(nflog, Comando);
+                                            break;
+                                        }
+
+                                    case "P":
+                                        {
+                                            Campo = TagliaTesto(Mess, 2);
+                                            TipoCampo = 4;
+                                            PagImp[0] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
+                                            sconto[0] = TagliaTesto(Mess, 3);
+                                            Campo = TagliaTesto(Mess, 4);
+                                            TipoCampo = 4;
+                                            PagImp[1] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
+                                            sconto[1] = TagliaTesto(Mess, 5);
+                                            Campo = TagliaTesto(Mess, 6);
+                                            TipoCampo = 4;
+                                            PagImp[2] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
+                                            sconto[2] = TagliaTesto(Mess, 7);
+                                            Campo = TagliaTesto(Mess, 8);
+                                            TipoCampo = 4;
+                                            PagImp[3] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
+                                            sconto[3] = TagliaTesto(Mess, 9);
+                                            switch (TipoStp ?? "")
+                                            {
+                                                case "RCH":
                                                     {
-                                                        Comando = "=" + Conversions.ToString(decimal.Negate(importo)) + "H4M";  // Stornato
+                                                        Comando = "=";
                                                         break;
                                                     }
 
-                                                case "R":
+                                                case "EPSON":
                                                     {
-                                                        Comando = Conversions.ToString(l2) + "R" + Conversions.ToString(decimal.Negate(importo)) + "H3M";  // Rimborso Spese
-                                                        break;
-                                                    }
-
-                                                case "E":
-                                                    {
-                                                        Comando = "9M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R"; // Errore
+                                                        Comando = "=";
                                                         break;
                                                     }
 
                                                 default:
                                                     {
-                                                        Comando = "0M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R";
+                                                        Comando = "";
                                                         break;
                                                     }
                                             }
-                                        }
-                                        else if (decimal.Compare(importo, 0m) == 0 & Operators.CompareString(TipoStp, "EPSON", false) == 0)
-                                        {
-                                            Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*0H" + PLU0 + "P"; // Per gli scontrini parlanti EPSON stampa la descrizione sulla riga success
-                                        }
-                                        else if (decimal.Compare(Conversion.Int(importo / l), importo / l) == 0)
-                                        {
-                                            // RCH vuole il prezzo unitario, se poi c'è la frazione il movimento è annullabile.
-                                            Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(l2) + "R";
-                                        }
-                                        else
-                                        {
-                                            // Se non c'è il rimanente la ristampa è un annullo. Rischio di richiesta di storno.
-                                            Comando = "\"" + DescPLU + Causalerp + "\"1*" + Conversions.ToString(importo) + "H" + Conversions.ToString(l2) + "R";
-                                        }
 
-                                        Serial1.Write(stmp + Comando);
-                                        TextBox1.Text = TextBox1.Text + Comando + "\r\n";
-                                        FileSystem.PrintLine(nflog, Comando);
-                                        break;
-                                    }
-
-                                case "P":
-                                    {
-                                        Campo = TagliaTesto(Mess, 2);
-                                        TipoCampo = 4;
-                                        PagImp[0] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
-                                        sconto[0] = TagliaTesto(Mess, 3);
-                                        Campo = TagliaTesto(Mess, 4);
-                                        TipoCampo = 4;
-                                        PagImp[1] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
-                                        sconto[1] = TagliaTesto(Mess, 5);
-                                        Campo = TagliaTesto(Mess, 6);
-                                        TipoCampo = 4;
-                                        PagImp[2] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
-                                        sconto[2] = TagliaTesto(Mess, 7);
-                                        Campo = TagliaTesto(Mess, 8);
-                                        TipoCampo = 4;
-                                        PagImp[3] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
-                                        sconto[3] = TagliaTesto(Mess, 9);
-                                        switch (TipoStp ?? "")
-                                        {
-                                            case "RCH":
-                                                {
-                                                    Comando = "=";
-                                                    break;
-                                                }
-
-                                            case "EPSON":
-                                                {
-                                                    Comando = "=";
-                                                    break;
-                                                }
-
-                                            default:
-                                                {
-                                                    Comando = "";
-                                                    break;
-                                                }
-                                        }
-
-                                        if (Operators.CompareString(Strings.Trim(sconto[1]), "", false) == 0)
-                                        {
-                                            switch (sconto[0] ?? "")
+                                            if (Operators.CompareString(Strings.Trim(sconto[1]), "", false) == 0)
                                             {
-                                                case "CON": // CONTANTI
-                                                    {
-                                                        Comando = Comando + TipoPag(1) + "T";
-                                                        break;
-                                                    }
-
-                                                case "CCR": // CARTE
-                                                    {
-                                                        Comando = Comando + TipoPag(3) + "T";
-                                                        break;
-                                                    }
-
-                                                case "ASS": // ASSEGNI
-                                                    {
-                                                        Comando = Comando + TipoPag(2) + "T";
-                                                        break;
-                                                    }
-
-                                                case "CRE": // CREDITO
-                                                    {
-                                                        if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
-                                                            Comando += "4T";
-                                                        else
+                                                switch (sconto[0] ?? "")
+                                                {
+                                                    case "CON": // CONTANTI
                                                         {
-                                                            Comando = Comando + TipoPag(7) + "T";
+                                                            Comando = Comando + TipoPag(1) + "T";
+                                                            break;
                                                         }
 
-                                                        break;
-                                                    }
+                                                    case "CCR": // CARTE
+                                                        {
+                                                            Comando = Comando + TipoPag(3) + "T";
+                                                            break;
+                                                        }
+
+                                                    case "ASS": // ASSEGNI
+                                                        {
+                                                            Comando = Comando + TipoPag(2) + "T";
+                                                            break;
+                                                        }
+
+                                                    case "CRE": // CREDITO
+                                                        {
+                                                            if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
+                                                                Comando += "4T";
+                                                            else
+                                                            {
+                                                                Comando = Comando + TipoPag(7) + "T";
+                                                            }
+
+                                                            break;
+                                                        }
+                                                }
                                             }
-                                        }
-                                        else
-                                        {
-                                            // Quando il tipo di pagamento è in sconto non faccio il test di differenza e stampo direttamente
-                                            for (i = 0; i <= 3; i++)
+                                            else
                                             {
-                                                if (Operators.CompareString(sconto[i], "", false) > 0)
+                                                // Quando il tipo di pagamento è in sconto non faccio il test di differenza e stampo direttamente
+                                                for (i = 0; i <= 3; i++)
                                                 {
-                                                    Comando = Comando + Conversions.ToString(PagImp[i]) + "H"; // Imposta l'importo del pagamento
-                                                    switch (sconto[i] ?? "")
+                                                    if (Operators.CompareString(sconto[i], "", false) > 0)
                                                     {
-                                                        case "CON": // CONTANTI
-                                                            {
-                                                                Comando = Comando + TipoPag(1) + "T";
-                                                                break;
-                                                            }
-
-                                                        case "CCR": // CARTE
-                                                            {
-                                                                Comando = Comando + TipoPag(3) + "T";
-                                                                break;
-                                                            }
-
-                                                        case "ASS": // ASSEGNI
-                                                            {
-                                                                Comando = Comando + TipoPag(2) + "T";
-                                                                break;
-                                                            }
-
-                                                        case "CRE": // CREDITO
-                                                            {
-                                                                if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
-                                                                    Comando += "4T";
-                                                                else
+                                                        Comando = Comando + Conversions.ToString(PagImp[i]) + "H"; // Imposta l'importo del pagamento
+                                                        switch (sconto[i] ?? "")
+                                                        {
+                                                            case "CON": // CONTANTI
                                                                 {
-                                                                    Comando = Comando + TipoPag(7) + "T";
+                                                                    Comando = Comando + TipoPag(1) + "T";
+                                                                    break;
                                                                 }
 
-                                                                break;
-                                                            }
+                                                            case "CCR": // CARTE
+                                                                {
+                                                                    Comando = Comando + TipoPag(3) + "T";
+                                                                    break;
+                                                                }
+
+                                                            case "ASS": // ASSEGNI
+                                                                {
+                                                                    Comando = Comando + TipoPag(2) + "T";
+                                                                    break;
+                                                                }
+
+                                                            case "CRE": // CREDITO
+                                                                {
+                                                                    if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
+                                                                        Comando += "4T";
+                                                                    else
+                                                                    {
+                                                                        Comando = Comando + TipoPag(7) + "T";
+                                                                    }
+
+                                                                    break;
+                                                                }
+                                                        }
                                                     }
                                                 }
                                             }
+
+                                            Serial1.Write(Comando);
+                                            TextBox1.Text = TextBox1.Text + Comando + "\r\n";
+                                            FileSystem.PrintLine(nflog, new[] { Comando });
+                                            break;
                                         }
+                                }
 
-                                        Serial1.Write(Comando);
-                                        TextBox1.Text = TextBox1.Text + Comando + "\r\n";
-                                        FileSystem.PrintLine(nflog, new[] { Comando });
-                                        break;
-                                    }
+                                n = n + 1;
                             }
 
-                            n = n + 1;
-                        }
-
-                        FileSystem.FileClose(nf);
-                        FileSystem.Kill(Stmp);
-                        if (Operators.CompareString(CopiaScontrino, "S", false) == 0)
-                        {
-                            if (Operators.CompareString(Strings.UCase(TipoStp), "CUSTOM", false) == 0)
+                            FileSystem.FileClose(nf);
+                            FileSystem.Kill(Stmp);
+                            if (Operators.CompareString(CopiaScontrino, "S", false) == 0)
                             {
-                                DataOggi = DateTime.Today.ToString();
-                                DataOggi = Strings.Mid(DataOggi, 1, 2) + Strings.Mid(DataOggi, 4, 2) + Strings.Mid(DataOggi, 9, 2);
-                                Mess = "\"" + DataOggi + "99999999\"6w"; // RCH chiede la ristampa dell'ultimo scontrino
-                                TextBox1.Text = TextBox1.Text + Mess + "\r\n";
-                                FileSystem.PrintLine(nflog, Mess);
-                            }
-                            else
-                            {
-                                Mess = "\"99999999\"6w";        // RCH chiede la ristampa dell'ultimo scontrino
-                                TextBox1.Text = TextBox1.Text + Mess + "\r\n";
-                                FileSystem.PrintLine(nflog, Mess);
+                                if (Operators.CompareString(Strings.UCase(TipoStp), "CUSTOM", false) == 0)
+                                {
+                                    DataOggi = DateTime.Today.ToString();
+                                    DataOggi = Strings.Mid(DataOggi, 1, 2) + Strings.Mid(DataOggi, 4, 2) + Strings.Mid(DataOggi, 9, 2);
+                                    Mess = "\"" + DataOggi + "99999999\"6w"; // RCH chiede la ristampa dell'ultimo scontrino
+                                    TextBox1.Text = TextBox1.Text + Mess + "\r\n";
+                                    FileSystem.PrintLine(nflog, Mess);
+                                }
+                                else
+                                {
+                                    Mess = "\"99999999\"6w";        // RCH chiede la ristampa dell'ultimo scontrino
+                                    TextBox1.Text = TextBox1.Text + Mess + "\r\n";
+                                    FileSystem.PrintLine(nflog, Mess);
+                                }
+
+                                Serial1.Write(Mess);
                             }
 
-                            Serial1.Write(Mess);
+                            Stmp = FileSystem.Dir("SCONTR" + Strings.Mid(Stmp, 7, 1) + "*.txt");
                         }
-
-                        Stmp = FileSystem.Dir("SCONTR" + Strings.Mid(Stmp, 7, 1) + "*.txt");
+                    }
+                    finally
+                    {
+                        Serial1.Close();
                     }
 
-                    Serial1.Close();
                     Timer1.Interval = 3000;
                 }
                 else
@@ -1704,36 +1728,43 @@ namespace QuareTo
                 FileSystem.FileClose(nf);
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
+                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
+
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Serial1.Handshake = Handshake.XOnXOff;
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    var Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
+                    if (Operators.CompareString(Strings.Trim(NOCassa), "", false) > 0)
+                        Destinazione += "-" + NOCassa;
+                    Serial1.Write("\u000B\"" + Destinazione + "\"105M");
+                    TextBox1.Text = TextBox1.Text + "Richiesta storno scontrino \"" + Destinazione + "\"105M\r\n";
+                    FileSystem.Print(nflog, "Richiesta storno scontrino \"" + Destinazione + "\"105M");
                 }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
+                finally
                 {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
+                    Serial1.Close();
                 }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Serial1.Handshake = Handshake.XOnXOff;
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                var Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
-                if (Operators.CompareString(Strings.Trim(NOCassa), "", false) > 0)
-                    Destinazione += "-" + NOCassa;
-                Serial1.Write("\u000B\"" + Destinazione + "\"105M");
-                TextBox1.Text = TextBox1.Text + "Richiesta storno scontrino \"" + Destinazione + "\"105M\r\n";
-                FileSystem.Print(nflog, "Richiesta storno scontrino \"" + Destinazione + "\"105M");
-                Serial1.Close();
                 TextBox2.Text = "0000";
                 TextBox3.Text = "0000";
                 DateTimePicker1.Value = DateAndTime.Now;
@@ -1826,76 +1857,82 @@ namespace QuareTo
                 FileSystem.FileClose(nf);
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
+                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
+
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Stmp = HShake;
+                    if (Operators.CompareString(Stmp, "X", false) == 0)
+                    {
+                        Serial1.Handshake = Handshake.XOnXOff;
+                    }
+                    else if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Handshake = Handshake.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "R", false) == 0)
+                    {
+                        Serial1.Handshake = Handshake.RequestToSend;
+                    }
+                    else if (Operators.CompareString(Stmp, "RX", false) == 0)
+                    {
+                        Serial1.Handshake = Handshake.RequestToSendXOnXOff;
+                    }
+
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    if (Operators.CompareString(Strings.UCase(TipoStp), "CUSTOM", false) == 0)
+                    {
+                        Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
+                        Serial1.Write("\u000B\"" + Destinazione + "\"2w");
+                        TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
+                        FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
+                    }
+                    else if (Operators.CompareString(Strings.UCase(TipoStp), "EPSON", false) == 0)
+                    {
+                        Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
+                        Serial1.Write("\u000B\"" + Destinazione + "\"5w");
+                        TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"5w\r\n";
+                        FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"5w");
+                    }
+                    else if (Operators.CompareString(Strings.UCase(TipoStp), "RCH", false) == 0)
+                    {
+                        Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
+                        Serial1.Write("\u000B\"" + Destinazione + "\"2w");
+                        TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
+                        FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
+                    }
+                    else
+                    {
+                        Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
+                        Serial1.Write("\u000B\"" + Destinazione + "\"2w");
+                        TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
+                        FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
+                    }
                 }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
+                finally
                 {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
+                    Serial1.Close();
                 }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Stmp = HShake;
-                if (Operators.CompareString(Stmp, "X", false) == 0)
-                {
-                    Serial1.Handshake = Handshake.XOnXOff;
-                }
-                else if (Operators.CompareString(Stmp, "N", false) == 0)
-                {
-                    Serial1.Handshake = Handshake.None;
-                }
-                else if (Operators.CompareString(Stmp, "R", false) == 0)
-                {
-                    Serial1.Handshake = Handshake.RequestToSend;
-                }
-                else if (Operators.CompareString(Stmp, "RX", false) == 0)
-                {
-                    Serial1.Handshake = Handshake.RequestToSendXOnXOff;
-                }
-
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                if (Operators.CompareString(Strings.UCase(TipoStp), "CUSTOM", false) == 0)
-                {
-                    Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
-                    Serial1.Write("\u000B\"" + Destinazione + "\"2w");
-                    TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
-                    FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
-                }
-                else if (Operators.CompareString(Strings.UCase(TipoStp), "EPSON", false) == 0)
-                {
-                    Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
-                    Serial1.Write("\u000B\"" + Destinazione + "\"5w");
-                    TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"5w\r\n";
-                    FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"5w");
-                }
-                else if (Operators.CompareString(Strings.UCase(TipoStp), "RCH", false) == 0)
-                {
-                    Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
-                    Serial1.Write("\u000B\"" + Destinazione + "\"2w");
-                    TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
-                    FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
-                }
-                else
-                {
-                    Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
-                    Serial1.Write("\u000B\"" + Destinazione + "\"2w");
-                    TextBox1.Text = TextBox1.Text + "Richiesta stampa memoria per data \"" + Destinazione + "\"2w\r\n";
-                    FileSystem.Print(nflog, "Richiesta stampa memoria per data \"" + Destinazione + "\"2w");
-                }
-
-                Serial1.Close();
                 DateTimePicker2.Value = DateAndTime.Now;
             }
             else
@@ -1918,34 +1955,41 @@ namespace QuareTo
                 FileSystem.FileClose(nf);
                 SerialPort Serial1 = null;
                 Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                string Stmp = Strings.Left(SetParity, 1);
-                if (Operators.CompareString(Stmp, "N", false) == 0)
+                try
                 {
-                    Serial1.Parity = Parity.None;
+                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                    string Stmp = Strings.Left(SetParity, 1);
+                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    {
+                        Serial1.Parity = Parity.None;
+                    }
+                    else if (Operators.CompareString(Stmp, "O", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Odd;
+                    }
+                    else if (Operators.CompareString(Stmp, "E", false) == 0)
+                    {
+                        Serial1.Parity = Parity.Even;
+                    }
+
+                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                    Serial1.Handshake = Handshake.XOnXOff;
+                    Serial1.DtrEnable = true;
+                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
+                    Serial1.Write("\u000B\"" + Destinazione + "\"104M");
+                    TextBox1.Text = TextBox1.Text + "Richiesta reso scontrino \"" + Destinazione + "\"104M\r\n";
+                    FileSystem.Print(nflog, "Richiesta reso scontrino \"" + Destinazione + "\"104M");
                 }
-                else if (Operators.CompareString(Stmp, "O", false) == 0)
+                finally
                 {
-                    Serial1.Parity = Parity.Odd;
-                }
-                else if (Operators.CompareString(Stmp, "E", false) == 0)
-                {
-                    Serial1.Parity = Parity.Even;
+                    Serial1.Close();
                 }
 
-                Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                Serial1.Handshake = Handshake.XOnXOff;
-                Serial1.DtrEnable = true;
-                TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
-                Serial1.Write("\u000B\"" + Destinazione + "\"104M");
-                TextBox1.Text = TextBox1.Text + "Richiesta reso scontrino \"" + Destinazione + "\"104M\r\n";
-                FileSystem.Print(nflog, "Richiesta reso scontrino \"" + Destinazione + "\"104M");
-                Serial1.Close();
                 TextBox2.Text = "0000";
                 TextBox3.Text = "0000";
                 DateTimePicker1.Value = DateAndTime.Now;
@@ -2028,33 +2072,39 @@ namespace QuareTo
                     FileSystem.FileClose(nf);
                     SerialPort Serial1 = null;
                     Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
-                    TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                    FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
-                    Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
-                    string Stmp = Strings.Left(SetParity, 1);
-                    if (Operators.CompareString(Stmp, "N", false) == 0)
+                    try
                     {
-                        Serial1.Parity = Parity.None;
-                    }
-                    else if (Operators.CompareString(Stmp, "O", false) == 0)
-                    {
-                        Serial1.Parity = Parity.Odd;
-                    }
-                    else if (Operators.CompareString(Stmp, "E", false) == 0)
-                    {
-                        Serial1.Parity = Parity.Even;
-                    }
+                        TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
+                        FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
+                        Serial1.BaudRate = Conversions.ToInteger(SetBaudRate);
+                        string Stmp = Strings.Left(SetParity, 1);
+                        if (Operators.CompareString(Stmp, "N", false) == 0)
+                        {
+                            Serial1.Parity = Parity.None;
+                        }
+                        else if (Operators.CompareString(Stmp, "O", false) == 0)
+                        {
+                            Serial1.Parity = Parity.Odd;
+                        }
+                        else if (Operators.CompareString(Stmp, "E", false) == 0)
+                        {
+                            Serial1.Parity = Parity.Even;
+                        }
 
-                    Serial1.DataBits = Conversions.ToInteger(SetDataBits);
-                    Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                    Serial1.Handshake = Handshake.None;
-                    Serial1.DtrEnable = true;
-                    TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
-                    Serial1.Write("a");
-                    TextBox1.Text = TextBox1.Text + "Richiesta apertura cassetto\r\n";
-                    FileSystem.Print(nflog, "Richiesta apertura cassetto");
-                    Serial1.Close();
+                        Serial1.DataBits = Conversions.ToInteger(SetDataBits);
+                        Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
+                        Serial1.Handshake = Handshake.None;
+                        Serial1.DtrEnable = true;
+                        TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
+                        FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                        Serial1.Write("a");
+                        TextBox1.Text = TextBox1.Text + "Richiesta apertura cassetto\r\n";
+                        FileSystem.Print(nflog, "Richiesta apertura cassetto");
+                    }
+                    finally
+                    {
+                        Serial1.Close();
+                    }
                 }
                 else
                 {

@@ -137,6 +137,22 @@ namespace QuareTo.Tests
         }
 
         [Fact]
+        public void A_bad_setup_value_leaves_the_printer_port_closed_in_every_job_that_opens_it()
+        {
+            using (var till = new Till())
+            {
+                File.WriteAllText("QUATELIXSetup1.txt", File.ReadAllText("QUATELIXSetup1.txt").Replace("\r\n8\r\n", "\r\n8x\r\n"));
+                File.WriteAllText("SCONTR1_0001.txt", "T;Grazie;\r\n");
+                foreach (Action job in new Action[] { () => till.Click("Button1"), () => till.Click("Button2"), () => till.Click("Button3"),
+                    () => till.Click("Button5"), () => till.Click("Button6"), () => till.Click("Button7"), () => till.RightClick("Button7"), () => till.Tick("Timer1") })
+                {
+                    Assert.ThrowsAny<Exception>(job);
+                    Assert.Equal(0, Till.OpenPrinterPorts());
+                }
+            }
+        }
+
+        [Fact]
         public void No_daily_closure_before_the_closing_time()
         {
             string yesterday = DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy");

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
@@ -87,6 +89,23 @@ namespace QuareTo.Tests
                 stream.Read(bytes, 0, bytes.Length);
                 return Encoding.GetEncoding(28591).GetString(bytes);
             }
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static string LinkTarget(string path)
+        {
+            var buffer = new byte[4096];
+            int length = readlink(path, buffer, buffer.Length);
+            return length < 0 ? "" : Encoding.ASCII.GetString(buffer, 0, length);
+        }
+
+        // How many files this process holds open on the printer's serial line.
+        public static int OpenPrinterPorts()
+        {
+            string line = LinkTarget(Path.Combine(PrinterDir, "COM1"));
+            return Directory.GetFileSystemEntries("/proc/self/fd").Count(fd => LinkTarget(fd) == line);
         }
 
         public void Dispose()
