@@ -2003,34 +2003,34 @@ namespace QuareTo
         private void Timer2_Tick(object sender, EventArgs e)
         {
             string Dt;
-            string Data1, Data2;
+            string DataUltima, DataOggi;
             string ora = "";
-            string Ls, Ch;
-            string Lm, Cm;
+            string OreChiusura, MinutiChiusura;
+            string OreAttuali, MinutiAttuali;
             int l;
             Dt = "";
-            Data1 = "";
-            Ls = "";
-            Ch = "";
-            Lm = "";
-            Cm = "";
+            DataUltima = "";
+            OreChiusura = "";
+            MinutiChiusura = "";
+            OreAttuali = "";
+            MinutiAttuali = "";
             l = 0;
             if (Operators.CompareString(Strings.Trim(DataUltimaChiusura), "", false) > 0)
             {
                 Dt = Strings.Left(Conversions.ToString(DateAndTime.Now), 10);
                 ora = Strings.Left(Strings.Right(Conversions.ToString(DateAndTime.Now), 8), 5);
-                Data1 = DataUltimaChiusura;
-                Data1 = Strings.Mid(Data1, 7, 4) + Strings.Mid(Data1, 4, 2) + Strings.Mid(Data1, 1, 2);
-                Data2 = Dt;
-                Data2 = Strings.Mid(Data2, 7, 4) + Strings.Mid(Data2, 4, 2) + Strings.Mid(Data2, 1, 2);
-                Ls = Strings.Mid(OraChiusura, 1, 2);
-                Ch = Strings.Mid(OraChiusura, 4, 2);
-                Lm = Strings.Mid(ora, 1, 2);
-                Cm = Strings.Mid(ora, 4, 2);
+                DataUltima = DataUltimaChiusura;
+                DataUltima = Strings.Mid(DataUltima, 7, 4) + Strings.Mid(DataUltima, 4, 2) + Strings.Mid(DataUltima, 1, 2);
+                DataOggi = Dt;
+                DataOggi = Strings.Mid(DataOggi, 7, 4) + Strings.Mid(DataOggi, 4, 2) + Strings.Mid(DataOggi, 1, 2);
+                OreChiusura = Strings.Mid(OraChiusura, 1, 2);
+                MinutiChiusura = Strings.Mid(OraChiusura, 4, 2);
+                OreAttuali = Strings.Mid(ora, 1, 2);
+                MinutiAttuali = Strings.Mid(ora, 4, 2);
                 // Lanciare lo svuotamento giornaliero
-                if (Operators.CompareString(Data1, Data2, false) < 0)
+                if (Operators.CompareString(DataUltima, DataOggi, false) < 0)
                 {
-                    if (Operators.CompareString(Lm, Ls, false) > 0)
+                    if (Operators.CompareString(OreAttuali, OreChiusura, false) > 0)
                     {
                         Button3.PerformClick();
                         l = FileSystem.FreeFile();
@@ -2039,9 +2039,9 @@ namespace QuareTo
                         FileSystem.FileClose(l);
                         DataUltimaChiusura = Strings.Left(Conversions.ToString(DateAndTime.Now), 10);
                     }
-                    else if (Operators.CompareString(Lm, Ls, false) == 0)
+                    else if (Operators.CompareString(OreAttuali, OreChiusura, false) == 0)
                     {
-                        if (Operators.CompareString(Cm, Ch, false) > 0)
+                        if (Operators.CompareString(MinutiAttuali, MinutiChiusura, false) > 0)
                         {
                             Button3.PerformClick();
                             l = FileSystem.FreeFile();
