@@ -1144,7 +1144,7 @@ namespace QuareTo
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            string stmp, Mess;
+            string Prefisso, Mess;
             string[] sconto;
             string indice, Note, Causalerp, DescPLU, DataOggi;
             int i, l;
@@ -1166,7 +1166,7 @@ namespace QuareTo
             importo = 0m;
             Causalerp = "";
             DescPLU = " ";
-            stmp = "";
+            Prefisso = "";
             vt = new string[1001];
             buff = new string[1001];
             Mess = "";
@@ -1358,13 +1358,13 @@ namespace QuareTo
 
                                 case "EPSON":
                                     {
-                                        stmp = "\u000B";
+                                        Prefisso = "\u000B";
                                         break;
                                     }
 
                                 default:
                                     {
-                                        stmp = "\u000B";
+                                        Prefisso = "\u000B";
                                         break;
                                     }
                             }
@@ -1383,7 +1383,7 @@ namespace QuareTo
                                     case "T":
                                     case "I":
                                         {
-                                            Serial1.Write(stmp + "\"" + Strings.Left(TagliaTesto(Mess, 2), 35) + "\"@");
+                                            Serial1.Write(Prefisso + "\"" + Strings.Left(TagliaTesto(Mess, 2), 35) + "\"@");
                                             TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@\r\n";
                                             FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@");
                                             break;
@@ -1391,7 +1391,7 @@ namespace QuareTo
 
                                     case "I1":
                                         {
-                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@38F");
+                                            Serial1.Write(Prefisso + "\"" + TagliaTesto(Mess, 2) + "\"@38F");
                                             TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"\r\n";
                                             FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"");
                                             break;
@@ -1399,7 +1399,7 @@ namespace QuareTo
 
                                     case "C":
                                         {
-                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
+                                            Serial1.Write(Prefisso + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
                                             TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@39F\r\n";
                                             FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@39F");
                                             break;
@@ -1409,13 +1409,13 @@ namespace QuareTo
                                         {
                                             if (Operators.CompareString(TipoStp, "EPSON", false) == 0)
                                             {
-                                                Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
+                                                Serial1.Write(Prefisso + "\"" + TagliaTesto(Mess, 2) + "\"@39F");
                                                 TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@39F\r\n";
                                                 FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@39F");
                                             }
                                             else
                                             {
-                                                Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@37F");
+                                                Serial1.Write(Prefisso + "\"" + TagliaTesto(Mess, 2) + "\"@37F");
                                                 TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@37F\r\n";
                                                 FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@37F");
                                             }
@@ -1425,7 +1425,7 @@ namespace QuareTo
 
                                     case "N": // Interlinea
                                         {
-                                            Serial1.Write(stmp + "\"" + TagliaTesto(Mess, 2) + "\"@40F");
+                                            Serial1.Write(Prefisso + "\"" + TagliaTesto(Mess, 2) + "\"@40F");
                                             TextBox1.Text = TextBox1.Text + "\"" + TagliaTesto(Mess, 2) + "\"@40F\r\n";
                                             FileSystem.PrintLine(nflog, "\"" + TagliaTesto(Mess, 2) + "\"@40F");
                                             break;
@@ -1489,7 +1489,7 @@ namespace QuareTo
                                                 Comando = "\"" + DescPLU + Causalerp + "\"1*" + Conversions.ToString(importo) + "H" + Conversions.ToString(l2) + "R";
                                             }
 
-                                            Serial1.Write(stmp + Comando);
+                                            Serial1.Write(Prefisso + Comando);
                                             TextBox1.Text = TextBox1.Text + Comando + "\r\n";
                                             FileSystem.PrintLine(nflog, Comando);
                                             break;
