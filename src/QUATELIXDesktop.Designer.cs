@@ -1433,13 +1433,13 @@ namespace QuareTo
 
                                     case "S":
                                         {
-                                            l = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 2)));        // IVA
+                                            l = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 2)));        // Quantità
                                             Campo = TagliaTesto(Mess, 3);
                                             TipoCampo = 4;
                                             importo = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
                                             Causalerp = TagliaTesto(Mess, 4);
                                             l2 = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 5)));     // Reparto
-                                            DescPLU = TagliaTesto(Mess, 6);                  // Description PLU
+                                            DescPLU = TagliaTesto(Mess, 6);                  // Data (aaaammgg), stampata come gg/mm
                                             if (Operators.CompareString(Strings.Trim(DescPLU), "", false) == 0)
                                                 DescPLU = "";
                                             else
