@@ -761,14 +761,14 @@ namespace QuareTo
             short i;
             object Buffer = "";
             short lung;
-            if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(Testo)))
+            if (Information.IsDBNull(Testo))
                 Testo = " ";
             else
             {
                 Testo = Strings.Trim(Conversions.ToString(Testo));
             }
 
-            lung = (short)Strings.Len(RuntimeHelpers.GetObjectValue(Testo));
+            lung = (short)Strings.Len(Testo);
             for (i = 1; i <= lung; i++)
             {
                 ch = Strings.Mid(Conversions.ToString(Testo), i, 1);
@@ -777,7 +777,7 @@ namespace QuareTo
                 {
                     case 0: // Alfabetico asterische ammesso
                         {
-                            switch (ch ?? "")
+                            switch (ch)
                             {
                                 case "'":
                                     {
@@ -797,12 +797,12 @@ namespace QuareTo
 
                     case 1: // Numerico
                         {
-                            switch (ch ?? "")
+                            switch (ch)
                             {
-                                case var @case when string.CompareOrdinal(@case, "0") >= 0 && string.CompareOrdinal(@case, "9") <= 0:
-                                case "," when ch == ",":
-                                case "-" when ch == "-":
-                                case "." when ch == "." :
+                                case var cifra when string.CompareOrdinal(cifra, "0") >= 0 && string.CompareOrdinal(cifra, "9") <= 0:
+                                case ",":
+                                case "-":
+                                case ".":
                                     {
                                         Buffer = Operators.AddObject(Buffer, ch);
                                         break;
@@ -820,10 +820,10 @@ namespace QuareTo
 
                     case 2: // Importo
                         {
-                            switch (ch ?? "")
+                            switch (ch)
                             {
-                                case var @case1 when string.CompareOrdinal(@case1, "0") >= 0 && string.CompareOrdinal(@case1, "9") <= 0:
-                                case "-" when ch == "-":
+                                case var cifra when string.CompareOrdinal(cifra, "0") >= 0 && string.CompareOrdinal(cifra, "9") <= 0:
+                                case "-":
                                     {
                                         Buffer = Operators.AddObject(Buffer, ch);
                                         break;
@@ -831,17 +831,17 @@ namespace QuareTo
 
                                 default:
                                     {
-                                        switch (ch ?? "")
+                                        switch (ch)
                                         {
-                                            case "," when ch == ",":
+                                            case ",":
                                                 {
                                                     Buffer = Operators.AddObject(Buffer, ",");
                                                     break;
                                                 }
 
-                                            case "." when ch == ".":
+                                            case ".":
                                                 {
-                                                    if (i == Strings.Len(RuntimeHelpers.GetObjectValue(Testo)) - 2)
+                                                    if (i == Strings.Len(Testo) - 2)
                                                         Buffer = Operators.AddObject(Buffer, ",");
                                                     else
                                                     {
@@ -868,12 +868,12 @@ namespace QuareTo
                     case 3:
                         {
                             // Importo positivo
-                            switch (ch ?? "")
+                            switch (ch)
                             {
-                                case var case1 when string.CompareOrdinal(case1, "0") >= 0 && string.CompareOrdinal(case1, "9") <= 0:
-                                case "-" when ch == "-":
-                                case "," when ch == ",":
-                                case "." when ch == "." :
+                                case var cifra when string.CompareOrdinal(cifra, "0") >= 0 && string.CompareOrdinal(cifra, "9") <= 0:
+                                case "-":
+                                case ",":
+                                case ".":
                                     {
                                         Buffer = Operators.AddObject(Buffer, ch);
                                         break;
@@ -891,10 +891,10 @@ namespace QuareTo
 
                     case 4: // Numero intero
                         {
-                            switch (ch ?? "")
+                            switch (ch)
                             {
-                                case var case2 when string.CompareOrdinal(case2, "0") >= 0 && string.CompareOrdinal(case2, "9") <= 0:
-                                case "-" when ch == "-":
+                                case var cifra when string.CompareOrdinal(cifra, "0") >= 0 && string.CompareOrdinal(cifra, "9") <= 0:
+                                case "-":
                                     {
                                         Buffer = Operators.AddObject(Buffer, ch);
                                         break;
@@ -902,9 +902,9 @@ namespace QuareTo
 
                                 default:
                                     {
-                                        switch (ch ?? "")
+                                        switch (ch)
                                         {
-                                            case "," when ch == ",":
+                                            case ",":
                                                 {
                                                     Buffer = Operators.AddObject(Buffer, ".");
                                                     break;
@@ -937,7 +937,7 @@ namespace QuareTo
                 }
 
             if (Tipo == 2 | Tipo == 3)
-                Buffer = Strings.Trim(Strings.FormatNumber(Conversion.Val(RuntimeHelpers.GetObjectValue(Buffer)), 2));
+                Buffer = Strings.Trim(Strings.FormatNumber(Conversion.Val(Buffer), 2));
             return Conversions.ToString(Buffer);
         }
 
