@@ -1217,7 +1217,7 @@ namespace QuareTo
 
                         Serial1.DataBits = Conversions.ToInteger(SetDataBits);
                         Serial1.StopBits = (StopBits)Conversions.ToInteger(SetStopBits);
-                        switch (HShake ?? "")
+                        switch (HShake)
                         {
                             case "X":
                                 {
@@ -1267,7 +1267,7 @@ namespace QuareTo
                             }
 
                             FileSystem.FileClose(nf);
-                            switch (TipoStp ?? "")
+                            switch (TipoStp)
                             {
                                 case "RCH":
                                     {
@@ -1378,7 +1378,7 @@ namespace QuareTo
                             {
                                 Mess = vt[n];
                                 indice = Strings.Left(Mess, 1);
-                                switch (indice ?? "")
+                                switch (indice)
                                 {
                                     case "T":
                                     case "I":
@@ -1447,7 +1447,7 @@ namespace QuareTo
                                             if (decimal.Compare(importo, 0m) < 0)
                                             {
                                                 // Quando l'importo è negativo, segnala uno storno
-                                                switch (TipoStorno ?? "")
+                                                switch (TipoStorno)
                                                 {
                                                     case "S":
                                                         {
@@ -1513,7 +1513,7 @@ namespace QuareTo
                                             TipoCampo = 4;
                                             PagImp[3] = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
                                             sconto[3] = TagliaTesto(Mess, 9);
-                                            switch (TipoStp ?? "")
+                                            switch (TipoStp)
                                             {
                                                 case "RCH":
                                                     {
@@ -1536,7 +1536,7 @@ namespace QuareTo
 
                                             if (Operators.CompareString(Strings.Trim(sconto[1]), "", false) == 0)
                                             {
-                                                switch (sconto[0] ?? "")
+                                                switch (sconto[0])
                                                 {
                                                     case "CON": // CONTANTI
                                                         {
@@ -1577,7 +1577,7 @@ namespace QuareTo
                                                     if (Operators.CompareString(sconto[i], "", false) > 0)
                                                     {
                                                         Comando = Comando + Conversions.ToString(PagImp[i]) + "H"; // Imposta l'importo del pagamento
-                                                        switch (sconto[i] ?? "")
+                                                        switch (sconto[i])
                                                         {
                                                             case "CON": // CONTANTI
                                                                 {
