@@ -978,8 +978,7 @@ namespace QuareTo
                 SetDataBits = FileSystem.LineInput(nf);
                 SetStopBits = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -1032,8 +1031,7 @@ namespace QuareTo
                 SetStopBits = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
                 TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     FileSystem.Print(nflog, "APERTURA PORTA : " + Porta);
@@ -1097,8 +1095,7 @@ namespace QuareTo
                 TipoStorno = FileSystem.LineInput(nf);
                 CopiaScontrino = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -1194,8 +1191,7 @@ namespace QuareTo
                     TipoStorno = FileSystem.LineInput(nf);
                     CopiaScontrino = FileSystem.LineInput(nf);
                     FileSystem.FileClose(nf);
-                    SerialPort Serial1 = null;
-                    Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                    SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                     try
                     {
                         TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -1726,8 +1722,7 @@ namespace QuareTo
                 SetDataBits = FileSystem.LineInput(nf);
                 SetStopBits = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -1855,8 +1850,7 @@ namespace QuareTo
                 TipoStorno = FileSystem.LineInput(nf);
                 CopiaScontrino = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -1953,8 +1947,7 @@ namespace QuareTo
                 SetDataBits = FileSystem.LineInput(nf);
                 SetStopBits = FileSystem.LineInput(nf);
                 FileSystem.FileClose(nf);
-                SerialPort Serial1 = null;
-                Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                 try
                 {
                     TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
@@ -2070,8 +2063,7 @@ namespace QuareTo
                     SetDataBits = FileSystem.LineInput(nf);
                     SetStopBits = FileSystem.LineInput(nf);
                     FileSystem.FileClose(nf);
-                    SerialPort Serial1 = null;
-                    Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
+                    SerialPort Serial1 = QuareTo.My.MyProject.Computer.Ports.OpenSerialPort(Porta);
                     try
                     {
                         TextBox1.Text = TextBox1.Text + "APERTURA PORTA : " + Porta + "\r\n";
