@@ -1003,7 +1003,7 @@ namespace QuareTo
                     Serial1.Handshake = Handshake.None;
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n" });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n");
                     Serial1.Write("\u000B\"TESTO DI PROVA PER COMUNICAZIONE\"1%");
                     TextBox1.Text = TextBox1.Text + "Invio testo di prova\r\n";
                     FileSystem.Print(nflog, "Invio testo di prova\r\n");
@@ -1055,7 +1055,7 @@ namespace QuareTo
                     Serial1.Handshake = Handshake.None;
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                     Serial1.Write("1f");
                     TextBox1.Text = TextBox1.Text + "Richiesta lettura giornale\r\n";
                     FileSystem.Print(nflog, "Richiesta lettura giornale");
@@ -1120,7 +1120,7 @@ namespace QuareTo
                     Serial1.Handshake = Handshake.None;
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                     if (Operators.CompareString(TipoStp, "RCH", false) == 0)
                         Serial1.Write(Azzerament);
                     else
@@ -1242,7 +1242,7 @@ namespace QuareTo
 
                         Serial1.DtrEnable = true;
                         TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake + "\r\n";
-                        FileSystem.PrintLine(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake });
+                        FileSystem.PrintLine(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + Serial1.Handshake);
                         Stmp = FileSystem.Dir("SCONTR" + Strings.Mid(Stmp, 7, 1) + "*.txt");
                         while (Operators.CompareString(Stmp, "", false) > 0)
                         {
@@ -1302,7 +1302,7 @@ namespace QuareTo
                                                 Note = FileSystem.LineInput(l);
                                                 buff[l1] = "T;" + Note + ";";
                                                 TextBox1.Text = TextBox1.Text + buff[l1] + "\r\n";
-                                                FileSystem.Print(nflog, new[] { buff[l1] });
+                                                FileSystem.Print(nflog, buff[l1]);
                                                 l1 = l1 + 1;
                                             }
 
@@ -1345,7 +1345,7 @@ namespace QuareTo
                                         {
                                             vt[n] = buff[n];
                                             TextBox1.Text = TextBox1.Text + vt[n] + "\r\n";
-                                            FileSystem.Print(nflog, new[] { vt[n] });
+                                            FileSystem.Print(nflog, vt[n]);
                                             n = n + 1;
                                         }
 
@@ -1611,7 +1611,7 @@ namespace QuareTo
 
                                             Serial1.Write(Comando);
                                             TextBox1.Text = TextBox1.Text + Comando + "\r\n";
-                                            FileSystem.PrintLine(nflog, new[] { Comando });
+                                            FileSystem.PrintLine(nflog, Comando);
                                             break;
                                         }
                                 }
@@ -1747,7 +1747,7 @@ namespace QuareTo
                     Serial1.Handshake = Handshake.XOnXOff;
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                     var Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
                     if (Operators.CompareString(Strings.Trim(NOCassa), "", false) > 0)
                         Destinazione += "-" + NOCassa;
@@ -1892,7 +1892,7 @@ namespace QuareTo
 
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                     if (Operators.CompareString(Strings.UCase(TipoStp), "CUSTOM", false) == 0)
                     {
                         Destinazione = Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 1, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 4, 2) + Strings.Mid(DateTimePicker2.Value.ToString(), 9, 2);
@@ -1972,7 +1972,7 @@ namespace QuareTo
                     Serial1.Handshake = Handshake.XOnXOff;
                     Serial1.DtrEnable = true;
                     TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                    FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                    FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                     Destinazione = Strings.Format(Conversion.Val(TextBox2.Text), "0000") + "-" + Strings.Format(Conversion.Val(TextBox3.Text), "0000") + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 1, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 4, 2) + "-" + Strings.Mid(DateTimePicker1.Value.ToString(), 9, 2);
                     Serial1.Write("\u000B\"" + Destinazione + "\"104M");
                     TextBox1.Text = TextBox1.Text + "Richiesta reso scontrino \"" + Destinazione + "\"104M\r\n";
@@ -2028,7 +2028,7 @@ namespace QuareTo
                         Button3.PerformClick();
                         l = FileSystem.FreeFile();
                         FileSystem.FileOpen(l, "QUATELIXDataChiusura.txt", OpenMode.Output);
-                        FileSystem.PrintLine(l, new[] { Dt });
+                        FileSystem.PrintLine(l, Dt);
                         FileSystem.FileClose(l);
                         DataUltimaChiusura = Strings.Left(Conversions.ToString(DateAndTime.Now), 10);
                     }
@@ -2039,7 +2039,7 @@ namespace QuareTo
                             Button3.PerformClick();
                             l = FileSystem.FreeFile();
                             FileSystem.FileOpen(l, "QUATELIXDataChiusura.txt", OpenMode.Output);
-                            FileSystem.PrintLine(l, new[] { Dt });
+                            FileSystem.PrintLine(l, Dt);
                             FileSystem.FileClose(l);
                             DataUltimaChiusura = Strings.Left(Conversions.ToString(DateAndTime.Now), 10);
                         }
@@ -2088,7 +2088,7 @@ namespace QuareTo
                         Serial1.Handshake = Handshake.None;
                         Serial1.DtrEnable = true;
                         TextBox1.Text = TextBox1.Text + Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake + "\r\n";
-                        FileSystem.Print(nflog, new[] { Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake });
+                        FileSystem.Print(nflog, Serial1.PortName + " " + Serial1.BaudRate + "," + (int)Serial1.Parity + "," + Serial1.DataBits + "," + (int)Serial1.StopBits + "," + (int)Serial1.Handshake);
                         Serial1.Write("a");
                         TextBox1.Text = TextBox1.Text + "Richiesta apertura cassetto\r\n";
                         FileSystem.Print(nflog, "Richiesta apertura cassetto");
