@@ -1440,41 +1440,41 @@ namespace QuareTo
                                                 DescPLU = "";
                                             else
                                                 DescPLU = Strings.Mid(DescPLU, 7, 2) + "/" + Strings.Mid(DescPLU, 5, 2) + " ";
-                                            if (decimal.Compare(importo, 0m) < 0)
+                                            if (importo < 0)
                                             {
                                                 // Quando l'importo è negativo, segnala uno storno
                                                 switch (TipoStorno)
                                                 {
                                                     case "S":
                                                         {
-                                                            Comando = "=" + Conversions.ToString(decimal.Negate(importo)) + "H4M";  // Stornato
+                                                            Comando = "=" + Conversions.ToString(-importo) + "H4M";  // Stornato
                                                             break;
                                                         }
 
                                                     case "R":
                                                         {
-                                                            Comando = Conversions.ToString(l2) + "R" + Conversions.ToString(decimal.Negate(importo)) + "H3M";  // Rimborso Spese
+                                                            Comando = Conversions.ToString(l2) + "R" + Conversions.ToString(-importo) + "H3M";  // Rimborso Spese
                                                             break;
                                                         }
 
                                                     case "E":
                                                         {
-                                                            Comando = "9M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R"; // Errore
+                                                            Comando = "9M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(l2) + "R"; // Errore
                                                             break;
                                                         }
 
                                                     default:
                                                         {
-                                                            Comando = "0M" + Conversions.ToString(decimal.Negate(importo)) + "H" + Conversions.ToString(l2) + "R";
+                                                            Comando = "0M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(l2) + "R";
                                                             break;
                                                         }
                                                 }
                                             }
-                                            else if (decimal.Compare(importo, 0m) == 0 & Operators.CompareString(TipoStp, "EPSON", false) == 0)
+                                            else if (importo == 0 & Operators.CompareString(TipoStp, "EPSON", false) == 0)
                                             {
                                                 Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*0H" + PLU0 + "P"; // Per gli scontrini parlanti EPSON stampa la descrizione sulla riga success
                                             }
-                                            else if (decimal.Compare(Conversion.Int(importo / l), importo / l) == 0)
+                                            else if (Conversion.Int(importo / l) == importo / l)
                                             {
                                                 // RCH vuole il prezzo unitario, se poi c'è la frazione il movimento è annullabile.
                                                 Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(l2) + "R";
