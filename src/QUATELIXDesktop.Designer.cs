@@ -1680,7 +1680,7 @@ namespace QuareTo
 
         private void TextBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 TextBox2.Text = Strings.Format(Conversion.Val(TextBox2.Text), "0000");
                 TextBox3.Focus();
@@ -1695,7 +1695,7 @@ namespace QuareTo
 
         private void TextBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 TextBox3.Text = Strings.Format(Conversion.Val(TextBox3.Text), "0000");
                 DateTimePicker1.Focus();
