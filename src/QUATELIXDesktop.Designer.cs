@@ -1154,11 +1154,11 @@ namespace QuareTo
             sconto = new string[4];
             PagImp = new decimal[4];
             Comando = "";
-            int n, l1, l2;
+            int n, l1, Reparto;
             string[] vt, buff;
             n = 0;
             l1 = 0;
-            l2 = 0;
+            Reparto = 0;
             l = 0;
             importo = 0m;
             Causalerp = "";
@@ -1434,7 +1434,7 @@ namespace QuareTo
                                             TipoCampo = 4;
                                             importo = Conversions.ToDecimal(Sistema(ref Campo, ref TipoCampo));
                                             Causalerp = TagliaTesto(Mess, 4);
-                                            l2 = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 5)));     // Reparto
+                                            Reparto = (int)Math.Round(Conversion.Val(TagliaTesto(Mess, 5)));
                                             DescPLU = TagliaTesto(Mess, 6);                  // Data (aaaammgg), stampata come gg/mm
                                             if (Operators.CompareString(Strings.Trim(DescPLU), "", false) == 0)
                                                 DescPLU = "";
@@ -1453,19 +1453,19 @@ namespace QuareTo
 
                                                     case "R":
                                                         {
-                                                            Comando = Conversions.ToString(l2) + "R" + Conversions.ToString(-importo) + "H3M";  // Rimborso Spese
+                                                            Comando = Conversions.ToString(Reparto) + "R" + Conversions.ToString(-importo) + "H3M";  // Rimborso Spese
                                                             break;
                                                         }
 
                                                     case "E":
                                                         {
-                                                            Comando = "9M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(l2) + "R"; // Errore
+                                                            Comando = "9M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(Reparto) + "R"; // Errore
                                                             break;
                                                         }
 
                                                     default:
                                                         {
-                                                            Comando = "0M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(l2) + "R";
+                                                            Comando = "0M" + Conversions.ToString(-importo) + "H" + Conversions.ToString(Reparto) + "R";
                                                             break;
                                                         }
                                                 }
@@ -1477,12 +1477,12 @@ namespace QuareTo
                                             else if (Conversion.Int(importo / l) == importo / l)
                                             {
                                                 // RCH vuole il prezzo unitario, se poi c'è la frazione il movimento è annullabile.
-                                                Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(l2) + "R";
+                                                Comando = "\"" + DescPLU + Causalerp + "\"" + l + "*" + Conversions.ToString(Conversion.Int(importo / l)) + "H" + Conversions.ToString(Reparto) + "R";
                                             }
                                             else
                                             {
                                                 // Se non c'è il rimanente la ristampa è un annullo. Rischio di richiesta di storno.
-                                                Comando = "\"" + DescPLU + Causalerp + "\"1*" + Conversions.ToString(importo) + "H" + Conversions.ToString(l2) + "R";
+                                                Comando = "\"" + DescPLU + Causalerp + "\"1*" + Conversions.ToString(importo) + "H" + Conversions.ToString(Reparto) + "R";
                                             }
 
                                             Serial1.Write(Prefisso + Comando);
