@@ -87,7 +87,7 @@ namespace QuareTo.Tests
                 var bytes = new byte[length - start];
                 stream.Seek(start, SeekOrigin.Begin);
                 stream.Read(bytes, 0, bytes.Length);
-                return Encoding.GetEncoding(28591).GetString(bytes);
+                return Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
             }
         }
 
